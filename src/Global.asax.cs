@@ -1,0 +1,58 @@
+namespace NavisionWebApplication
+{
+    using System;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Web;
+    using System.Web.SessionState;
+    
+    /// <summary>
+    /// Summary description for Global.
+    /// </summary>
+    public class Global : HttpApplication
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private IContainer components = null;
+
+        public Global()
+        {
+            InitializeComponent();
+        }	
+
+        [System.Diagnostics.DebuggerStepThrough()]
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+        
+        public void Application_Start(Object sender, EventArgs e)
+        {
+        }
+     
+        public void Session_Start(Object sender, EventArgs e)
+        {
+        }
+    
+        public void Application_BeginRequest(Object sender, EventArgs e)
+        {
+        }
+   
+        public void Application_AuthenticateRequest(Object sender, EventArgs e)
+        {
+        }
+    
+        public void Application_Error(Object sender, EventArgs e)
+        {
+        }
+    
+        public void Session_End(Object sender, EventArgs e)
+        {
+        }
+    
+        public void Application_End(Object sender, EventArgs e)
+        {
+        }
+    }
+}
