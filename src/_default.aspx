@@ -1,0 +1,1 @@
+<%@ Page language="c#" Codebehind="_default.aspx.cs" AutoEventWireup="false" Inherits="NavisionWebApplication._default" %>
