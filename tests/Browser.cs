@@ -9,7 +9,13 @@ public class Browser
 {
     const string Root = "http://localhost/NavisionWebApplication/";
 
-    readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+    readonly CookieContainer cookies = new CookieContainer();
+
+    readonly HttpClient client;
+
+    public Browser() => client = new HttpClient(new HttpClientHandler { CookieContainer = cookies });
+
+    public string Cookies => cookies.GetCookieHeader(new System.Uri(Root));
 
     public string Page { get; private set; } = "";
 
