@@ -118,6 +118,11 @@ namespace NavisionWebApplication
         
         private void Page_Load(object sender, System.EventArgs e)
         {
+            if (Request.Cookies["CompanyName"] == null)
+            {
+                Response.Redirect("WebForm3.aspx");
+            }
+
             NavisionService webService = new NavisionService();
             webService.Credentials = System.Net.CredentialCache.DefaultCredentials;
             

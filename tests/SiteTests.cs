@@ -82,6 +82,15 @@ public class SiteTests
         Assert.DoesNotContain("Birch Hardware", page);
     }
 
+    [Theory]
+    [InlineData("WebForm1.aspx")]
+    [InlineData("WebForm2.aspx?documenttype=1&documentno=SO-1001")]
+    public void WithoutACompanyThePagesGoBackToTheCompanyList(string page)
+    {
+        browser.Get(page);
+        Assert.EndsWith("/NavisionWebApplication/WebForm3.aspx", browser.Url);
+    }
+
     [Fact]
     public void PostingRemovesTheDocument()
     {
