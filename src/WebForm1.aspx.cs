@@ -32,13 +32,7 @@ namespace NavisionWebApplication
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                if ((this._Label1 != null))
-                {
-                }
                 this._Label1 = value;
-                if ((this._Label1 != null))
-                {
-                }
             }
         }
 
@@ -53,13 +47,7 @@ namespace NavisionWebApplication
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                if ((this._SalesDocument != null))
-                {
-                }
                 this._SalesDocument = value;
-                if ((this._SalesDocument != null))
-                {
-                }
             }
         }
         

@@ -30,13 +30,7 @@ namespace NavisionWebApplication
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                if ((this._SalesDocumentDetail != null))
-                {
-                }
                 this._SalesDocumentDetail = value;
-                if ((this._SalesDocumentDetail != null))
-                {
-                }
             }
         }
         
@@ -57,13 +51,7 @@ namespace NavisionWebApplication
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                if ((this._DataGrid1 != null))
-                {
-                }
                 this._DataGrid1 = value;
-                if ((this._DataGrid1 != null))
-                {
-                }
             }
         }
 

@@ -36,13 +36,7 @@ namespace NavisionWebApplication
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                if ((this._Label1 != null))
-                {
-                }
                 this._Label1 = value;
-                if ((this._Label1 != null))
-                {
-                }
             }
         }
 
@@ -57,13 +51,7 @@ namespace NavisionWebApplication
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                if ((this._Company != null))
-                {
-                }
                 this._Company = value;
-                if ((this._Company != null))
-                {
-                }
             }
         }
         
@@ -130,13 +118,7 @@ namespace NavisionWebApplication
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                if ((this._ListBox1 != null))
-                {
-                }
                 this._ListBox1 = value;
-                if ((this._ListBox1 != null))
-                {
-                }
             }
         }
 
