@@ -115,7 +115,7 @@ namespace NavisionWebApplication
             webService.Credentials = System.Net.CredentialCache.DefaultCredentials;
             
             SalesDocument.Merge(
-                webService.GetSalesDocument(Request.Cookies["CompanyName"].Value.ToString())
+                webService.GetSalesDocument(Request.Cookies["CompanyName"].Value)
                 );
             
             
@@ -123,7 +123,7 @@ namespace NavisionWebApplication
             {
                 this.DataGrid1.DataBind();
             }
-            Label1.Text = "Orders in "+Server.HtmlEncode(Request.Cookies["CompanyName"].Value.ToString());
+            Label1.Text = "Orders in "+Server.HtmlEncode(Request.Cookies["CompanyName"].Value);
         }
 
         private void DataGrid1_ItemCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
@@ -131,16 +131,16 @@ namespace NavisionWebApplication
             NavisionService webService = new NavisionService();
             webService.Credentials = System.Net.CredentialCache.DefaultCredentials;
             
-            if (((IButtonControl)e.CommandSource).CommandName == "PostSalesDocument")
+            if (e.CommandName == "PostSalesDocument")
             {
-                string result = webService.RunNavisionProcess(Request.Cookies["CompanyName"].Value.ToString(), "PostSalesDocument", e.Item.Cells[2].Text+","+e.Item.Cells[3].Text);
+                string result = webService.RunNavisionProcess(Request.Cookies["CompanyName"].Value, "PostSalesDocument", e.Item.Cells[2].Text+","+e.Item.Cells[3].Text);
 
                 e.Item.Cells[5].Text = result;
                 if (result == "Completed")
                 {
                     SalesDocument.Clear();
                     SalesDocument.Merge(
-                    webService.GetSalesDocument(Request.Cookies["CompanyName"].Value.ToString())
+                    webService.GetSalesDocument(Request.Cookies["CompanyName"].Value)
                     );
                     this.DataGrid1.DataBind();
                 }

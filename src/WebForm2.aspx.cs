@@ -91,7 +91,7 @@ namespace NavisionWebApplication
             
             SalesDocumentDetail.Merge(
                 webService.GetSalesDocumentDetail(
-                             Request.Cookies["CompanyName"].Value.ToString(),
+                             Request.Cookies["CompanyName"].Value,
                              Convert.ToInt32(Request.QueryString["documenttype"]),
                              Request.QueryString["documentno"]
                              ));
