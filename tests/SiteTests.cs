@@ -3,7 +3,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// One test a job of ../shared/DESIGN.md, then the error paths they rest on, on the stand-in's data
+// One test for each thing the site does, then the error paths they rest on, on the stand-in's data
 // (stubs/NavisionWebService/NavisionData.xml). Only the posting test changes that data: it posts
 // Maple Crafts' SQ-3001, which no other test reads.
 public class SiteTests
